@@ -111,7 +111,7 @@ namespace NESPaletter
 
             if (open.ShowDialog() == DialogResult.OK)
             {
-                FileStream fs = new FileStream(open.FileName, FileMode.Open);
+                FileStream fs = new FileStream(open.FileName, FileMode.Open, FileAccess.Read);
                 BinaryReader br = new BinaryReader(fs);
 
                 try
@@ -178,10 +178,13 @@ namespace NESPaletter
                         bw.Write(colors[i].G);
                         bw.Write(colors[i].B);
                     }
+
+                    // Closing writes the buffered bytes, so a write error is caught below.
+                    bw.Close();
                 }
                 catch (Exception ee)
                 {
-
+                    MessageBox.Show(ee.Message, save.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {

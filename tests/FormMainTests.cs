@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -60,34 +61,57 @@ namespace NESPaletter.Tests
             Assert.Equal(new[] { r, g, b }, new[] { "barR", "barG", "barB" }.Select(n => Find<TrackBar>(n).Value));
         }
 
+        private static int Run(string command, string arguments)
+        {
+            using (Process process = Process.Start(command, arguments))
+            {
+                process.WaitForExit();
+                return process.ExitCode;
+            }
+        }
+
         private static IEnumerable<Control> Descendants(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
 
         /// <summary>
-        /// Clicks the button while a timer answers its file dialog with path, as a user would.
+        /// Clicks the button while a timer answers its file dialog with path, as a user would, and
+        /// then each message box with Yes or OK. The clicks are posted, so the timer goes on ticking
+        /// while a modal box is up. Returns the captions of the message boxes.
         /// </summary>
-        private void ClickAnsweringDialog(string button, string path)
+        private List<string> ClickAnsweringDialog(string button, string path)
         {
+            List<string> captions = new List<string>();
+            bool answered = false;
             using (Timer timer = new Timer())
             {
                 timer.Interval = 200;
                 timer.Tick += (sender, e) =>
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != form && f.Visible);
                     if (dialog == null)
                     {
                         return;
                     }
-                    timer.Stop();
                     List<Control> controls = Descendants(dialog).ToList();
-                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                    controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+                    ComboBox name = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (name == null)
+                    {
+                        captions.Add(dialog.Text);
+                        dialog.BeginInvoke((Action)controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes" || b.Text == "OK").PerformClick);
+                    }
+                    else if (!answered)
+                    {
+                        answered = true;
+                        name.Text = path;
+                        dialog.BeginInvoke((Action)controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick);
+                    }
                 };
                 timer.Start();
                 Find<Button>(button).PerformClick();
             }
+            return captions;
         }
 
         [Fact]
@@ -152,7 +176,11 @@ namespace NESPaletter.Tests
 
             string shortFile = Path.Combine(folder, "short.pal");
             File.WriteAllBytes(shortFile, Enumerable.Range(0, 64).SelectMany(i => new[] { (byte)i, (byte)100, (byte)200 }).ToArray());
-            ClickAnsweringDialog("btnLoad", shortFile);
+            // Another reader shares the file for reading only, as read-only media would.
+            using (new FileStream(shortFile, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                ClickAnsweringDialog("btnLoad", shortFile);
+            }
 
             Assert.False(Find<CheckBox>("chkMode").Checked);
             AssertColor(5, 100, 200, Find<PictureBox>("c5").BackColor);
@@ -165,7 +193,7 @@ namespace NESPaletter.Tests
         public void SaveWritesBasePageOrAllPages()
         {
             string basePage = Path.Combine(folder, "base.pal");
-            ClickAnsweringDialog("btnSave", basePage);
+            Assert.Empty(ClickAnsweringDialog("btnSave", basePage));
             byte[] saved = File.ReadAllBytes(basePage);
 
             Assert.Equal(192, saved.Length);
@@ -174,12 +202,25 @@ namespace NESPaletter.Tests
 
             Find<CheckBox>("chkMode").Checked = true;
             string allPages = Path.Combine(folder, "all.pal");
-            ClickAnsweringDialog("btnSave", allPages);
+            Assert.Empty(ClickAnsweringDialog("btnSave", allPages));
             saved = File.ReadAllBytes(allPages);
 
             Assert.Equal(1536, saved.Length);
             Assert.Equal(new byte[] { 255, 87, 173 }, saved.Skip((64 + 37) * 3).Take(3));
             Assert.Equal(new byte[] { 226, 86, 171 }, saved.Skip((7 * 64 + 37) * 3).Take(3));
+
+            // A full disk: a 4 KiB tmpfs filled up before the save.
+            string disk = Directory.CreateDirectory(Path.Combine(folder, "disk")).FullName;
+            Assert.Equal(0, Run("mount", "-t tmpfs -o size=4k tmpfs " + disk));
+            try
+            {
+                File.WriteAllBytes(Path.Combine(disk, "filler"), new byte[4096]);
+                Assert.Equal(new[] { "Save palette" }, ClickAnsweringDialog("btnSave", Path.Combine(disk, "full.pal")));
+            }
+            finally
+            {
+                Run("umount", disk);
+            }
         }
 
         [Fact]
