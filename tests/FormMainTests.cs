@@ -77,8 +77,8 @@ namespace NESPaletter.Tests
 
         /// <summary>
         /// Clicks the button while a timer answers its file dialog with path, as a user would, and
-        /// then each message box with Yes or OK. The clicks are posted, so the timer goes on ticking
-        /// while a modal box is up. Returns the captions of the message boxes.
+        /// then each message box with OK. The clicks are posted, so the timer goes on ticking while a
+        /// modal box is up. Returns the captions of the message boxes.
         /// </summary>
         private List<string> ClickAnsweringDialog(string button, string path)
         {
@@ -99,7 +99,7 @@ namespace NESPaletter.Tests
                     if (name == null)
                     {
                         captions.Add(dialog.Text);
-                        dialog.BeginInvoke((Action)controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes" || b.Text == "OK").PerformClick);
+                        dialog.BeginInvoke((Action)controls.OfType<Button>().First(b => b.Text == "OK").PerformClick);
                     }
                     else if (!answered)
                     {
