@@ -165,7 +165,7 @@ namespace NESPaletter
 
             if (save.ShowDialog() == DialogResult.OK)
             {
-                FileStream fs = new FileStream(save.FileName.ToString() + save.DefaultExt, FileMode.Create);
+                FileStream fs = new FileStream(save.FileName + save.DefaultExt, FileMode.Create);
                 BinaryWriter bw = new BinaryWriter(fs);
 
                 try
@@ -238,7 +238,7 @@ namespace NESPaletter
             {
                 // The weights sum to 1, so the result never exceeds 255. Pure red (255, 0, 0)
                 // gives 54.2, which the cast truncates to 54.
-                double gray = 1.0 * (0.2126 * colors[i].R + 0.7152 * colors[i].G + 0.0722 * colors[i].B);
+                double gray = 0.2126 * colors[i].R + 0.7152 * colors[i].G + 0.0722 * colors[i].B;
                 colors[i] = Color.FromArgb(255, (byte)gray, (byte)gray, (byte)gray);
             }
             for (int i = 64; i < colors.Length; i++)
