@@ -131,7 +131,7 @@ namespace NESPaletter
                     freshMainColor(colors[currentID]);
                     chkMode.Checked = true;
                 }
-                catch (Exception ee)
+                catch (Exception)
                 {
                     for (int i = 0; i < pb.Length; i++)
                     {
